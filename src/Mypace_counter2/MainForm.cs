@@ -440,6 +440,60 @@ namespace Mypace_counter2 {
       global::System.GC.KeepAlive(this);
     }
     
+    /// <summary>
+    /// Starts a session: the count goes back to 0 and the start time is shown.
+    /// </summary>
+    private void btn_start_Click(object sender, global::System.EventArgs e) {
+      global::Module1.start1 = 1;
+      global::Module1.count1 = 0;
+      global::Module1.stime1 = global::System.DateTime.Now;
+      this.label_stime.Text = global::Module1.stime1.ToString(@"HH:mm:ss");
+      this.textBox_count.Text = @"0";
+      this.label_ctime.Text = @"";
+      this.label_diftime.Text = @"";
+      this.label_avetime.Text = @"";
+      this.textBox_kbinput.Text = @"";
+      this.textBox_kbinput.Focus();
+      global::System.GC.KeepAlive(this);
+    }
+    
+    /// <summary>
+    /// Ends the session; the count and the times stay shown, and closing is allowed again.
+    /// </summary>
+    private void btn_stop_Click(object sender, global::System.EventArgs e) {
+      global::Module1.start1 = 0;
+      this.textBox_kbinput.Focus();
+      global::System.GC.KeepAlive(this);
+    }
+    
+    /// <summary>
+    /// Shows today's date and, while focus is lost, label8; then empties the input box, counting
+    /// each space in it while a session runs.
+    /// </summary>
+    private void timer1_Tick(object sender, global::System.EventArgs e) {
+      global::System.DateTime now = global::System.DateTime.Now;
+      this.label_date.Text = now.ToString(@"yyyy/MM/dd");
+      if (global::Module1.formfocus2 == 1) {
+        this.label8.ForeColor = global::System.Drawing.Color.Red;
+      }
+      
+      int spaces = this.textBox_kbinput.Text.Split(' ').Length - 1;
+      this.textBox_kbinput.Text = @"";
+      if (global::Module1.start1 == 1 && spaces > 0) {
+        global::Module1.count1 += spaces;
+        global::System.TimeSpan diftime = now - global::Module1.stime1;
+        this.textBox_count.Text = global::Module1.count1.ToString();
+        this.label_ctime.Text = now.ToString(@"HH:mm:ss");
+        this.label_diftime.Text = diftime.ToString(@"hh\:mm\:ss");
+        this.label_avetime.Text = (diftime.TotalSeconds / global::Module1.count1).ToString(@"0.0") + @"秒";
+        if (global::Module1.sound1 == 1) {
+          global::System.Media.SystemSounds.Beep.Play();
+        }
+      }
+      
+      global::System.GC.KeepAlive(this);
+    }
+    
     [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
     protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0) {
       if (A_0) {
