@@ -102,7 +102,7 @@ namespace Mypace_counter2 {
     /// the box has focus.
     /// </summary>
     private void MainForm_FormClosing(object sender, global::System.Windows.Forms.FormClosingEventArgs e) {
-      if (!   this.CheckCondition()) {
+      if (!this.CheckCondition()) {
         e.Cancel = true;
         global::Module1.formfocus1 = 1;
         global::System.Windows.Forms.MessageBox.Show(@"まだ停止ボタンが押されていないため、フォームを閉じることができません！", @"注意");
@@ -113,7 +113,6 @@ namespace Mypace_counter2 {
       global::System.GC.KeepAlive(this);
     }
     
-    [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
     private bool CheckCondition() {
       // Closing is allowed when no session was started or nothing was counted; formfocus1 stays 1
       // so the deactivation during closing is not flagged.
@@ -495,11 +494,10 @@ namespace Mypace_counter2 {
     }
     
     [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0) {
-      if (A_0) {
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
         try {
           this.ReleaseComponents();
-          return ;
         }
         
         finally {
