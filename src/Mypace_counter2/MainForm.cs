@@ -61,8 +61,7 @@ namespace Mypace_counter2 {
       // formfocus1 of 1 marks a deactivation the form causes itself (message box or close), which
       // is not shown as lost focus.
       if (global::Module1.formfocus1 != 1) {
-        global::System.Drawing.Color color = global::System.Drawing.Color.Pink;
-        this.textBox_kbinput.BackColor = color;
+        this.textBox_kbinput.BackColor = global::System.Drawing.Color.Pink;
         // formfocus2 records that focus is lost; Form_Activated clears it.
         global::Module1.formfocus2 = 1;
       }
@@ -78,8 +77,7 @@ namespace Mypace_counter2 {
       //ActiveにならないのでとりあえずLabel8はActivate
       this.label8.BackColor = global::System.Drawing.SystemColors.GradientActiveCaption;
       this.label8.ForeColor = global::System.Drawing.SystemColors.GradientActiveCaption;
-      global::System.Drawing.Color color = global::System.Drawing.Color.White;
-      this.textBox_kbinput.BackColor = color;
+      this.textBox_kbinput.BackColor = global::System.Drawing.Color.White;
       global::Module1.formfocus2 = 0;
       global::System.GC.KeepAlive(this);
     }
@@ -91,8 +89,7 @@ namespace Mypace_counter2 {
     private void textBox_kbinput_Leave(object sender, global::System.EventArgs e) {
       this.textBox_kbinput.Focus();
       //フォーカスを取り戻す
-      global::System.Drawing.Color color = global::System.Drawing.Color.White;
-      this.textBox_kbinput.BackColor = color;
+      this.textBox_kbinput.BackColor = global::System.Drawing.Color.White;
       global::System.GC.KeepAlive(this);
     }
     
@@ -174,9 +171,7 @@ namespace Mypace_counter2 {
       this.btn_start.Text = @"開始";
       this.btn_start.UseVisualStyleBackColor = true;
       this.btn_start.Click += new global::System.EventHandler(this.btn_start_Click);
-      global::System.Drawing.Color color = global::System.Drawing.SystemColors.GradientInactiveCaption;
-
-      this.textBox_count.BackColor = color;
+      this.textBox_count.BackColor = global::System.Drawing.SystemColors.GradientInactiveCaption;
       this.textBox_count.Font = new global::System.Drawing.Font(@"Microsoft Sans Serif", 72F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((global::System.Byte)(0)));
       this.textBox_count.Location = new global::System.Drawing.Point(206, 62);
       this.textBox_count.MaxLength = 4;
@@ -222,9 +217,7 @@ namespace Mypace_counter2 {
       this.label_date.TabIndex = 9;
       this.label_date.Text = @"date";
       this.label_date.TextAlign = global::System.Drawing.ContentAlignment.MiddleRight;
-      color = global::System.Drawing.SystemColors.GradientInactiveCaption;
-
-      this.label_stime.BackColor = color;
+      this.label_stime.BackColor = global::System.Drawing.SystemColors.GradientInactiveCaption;
       this.label_stime.CausesValidation = false;
       this.label_stime.Font = new global::System.Drawing.Font(@"MS UI Gothic", 15.75F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((global::System.Byte)(128)));
       this.label_stime.Location = new global::System.Drawing.Point(624, 62);
@@ -232,9 +225,7 @@ namespace Mypace_counter2 {
       this.label_stime.Size = new global::System.Drawing.Size(153, 32);
       this.label_stime.TabIndex = 10;
       this.label_stime.TextAlign = global::System.Drawing.ContentAlignment.MiddleRight;
-      color = global::System.Drawing.SystemColors.GradientInactiveCaption;
-
-      this.label_ctime.BackColor = color;
+      this.label_ctime.BackColor = global::System.Drawing.SystemColors.GradientInactiveCaption;
       this.label_ctime.CausesValidation = false;
       this.label_ctime.Font = new global::System.Drawing.Font(@"MS UI Gothic", 15.75F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((global::System.Byte)(128)));
       this.label_ctime.Location = new global::System.Drawing.Point(624, 106);
@@ -242,9 +233,7 @@ namespace Mypace_counter2 {
       this.label_ctime.Size = new global::System.Drawing.Size(153, 32);
       this.label_ctime.TabIndex = 11;
       this.label_ctime.TextAlign = global::System.Drawing.ContentAlignment.MiddleRight;
-      color = global::System.Drawing.SystemColors.GradientInactiveCaption;
-
-      this.label_diftime.BackColor = color;
+      this.label_diftime.BackColor = global::System.Drawing.SystemColors.GradientInactiveCaption;
       this.label_diftime.CausesValidation = false;
       this.label_diftime.Font = new global::System.Drawing.Font(@"MS UI Gothic", 15.75F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((global::System.Byte)(128)));
       this.label_diftime.Location = new global::System.Drawing.Point(624, 148);
@@ -295,9 +284,7 @@ namespace Mypace_counter2 {
       this.pictureBox1.SizeMode = global::System.Windows.Forms.PictureBoxSizeMode.StretchImage;
       this.pictureBox1.TabIndex = 18;
       this.pictureBox1.TabStop = false;
-      color = global::System.Drawing.SystemColors.GradientInactiveCaption;
-
-      this.label_avetime.BackColor = color;
+      this.label_avetime.BackColor = global::System.Drawing.SystemColors.GradientInactiveCaption;
       this.label_avetime.CausesValidation = false;
       this.label_avetime.Font = new global::System.Drawing.Font(@"MS UI Gothic", 15.75F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, ((global::System.Byte)(128)));
       this.label_avetime.Location = new global::System.Drawing.Point(624, 191);
@@ -351,9 +338,7 @@ namespace Mypace_counter2 {
       this.label8.TextAlign = global::System.Drawing.ContentAlignment.MiddleCenter;
       this.AutoScaleDimensions = new global::System.Drawing.SizeF(6F, 12F);
       this.AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.Font;
-      color = global::System.Drawing.SystemColors.GradientActiveCaption;
-
-      this.BackColor = color;
+      this.BackColor = global::System.Drawing.SystemColors.GradientActiveCaption;
       this.ClientSize = new global::System.Drawing.Size(789, 393);
       this.Controls.Add(this.label8);
       this.Controls.Add(this.radioButton_soundoff);
