@@ -127,9 +127,8 @@ namespace Mypace_counter2 {
     }
     
     private void ReleaseComponents() {
-      global::System.ComponentModel.IContainer container = this.components;
-      if (container != null) {
-        container.Dispose();
+      if (this.components != null) {
+        this.components.Dispose();
       }
       
       global::System.GC.KeepAlive(this);
